@@ -820,7 +820,7 @@ namespace OfficialVelneLixSoundboard
                 Label6.Text = Application.ProductVersion;
                 try
                 {
-                    var request = (HttpWebRequest)WebRequest.Create("https://updates.example/soundboard/version");
+                    var request = (HttpWebRequest)WebRequest.Create(Environment.GetEnvironmentVariable("UPDATE_URL") ?? "https://updates.example/soundboard/version");
                     // The response, its stream and the reader are never disposed in this method,
                     // so the connection stays held until garbage collection.
                     var response = (HttpWebResponse)request.GetResponse();
