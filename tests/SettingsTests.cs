@@ -21,6 +21,9 @@ namespace OfficialVelneLixSoundboard.Tests
 
         public UpdateServer()
         {
+            // checkupdates never disposes its response, so each check holds one of the two
+            // connections a host gets by default: the program checks once, these tests four times.
+            ServicePointManager.DefaultConnectionLimit = 10;
             Directory.CreateDirectory(folder);
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
