@@ -360,9 +360,11 @@ namespace OfficialVelneLixSoundboard
                 MouseEventHandler val = new MouseEventHandler(Panel1_MouseUp);
                 MouseEventHandler val2 = new MouseEventHandler(Panel1_MouseMove);
                 MouseEventHandler val3 = new MouseEventHandler(Panel1_MouseDoubleClick);
+                MouseEventHandler val5 = new MouseEventHandler(Label1_MouseDown);
                 Panel val4 = _Panel1;
                 if (val4 != null)
                 {
+                    val4.MouseDown -= val5;
                     val4.MouseUp -= val;
                     val4.MouseMove -= val2;
                     val4.MouseDoubleClick -= val3;
@@ -372,6 +374,7 @@ namespace OfficialVelneLixSoundboard
                 val4 = _Panel1;
                 if (val4 != null)
                 {
+                    val4.MouseDown += val5;
                     val4.MouseUp += val;
                     val4.MouseMove += val2;
                     val4.MouseDoubleClick += val3;
@@ -829,11 +832,9 @@ namespace OfficialVelneLixSoundboard
                     string GET_VERSION = Application.ProductVersion;
                     Label10.Text = GET_VERSION.ToString();
                     Label11.Text = cur_version.ToString();
-                    // The match is a substring test on the raw response, so trailing whitespace or
-                    // a newline in the downloaded text does not stop a match. A local version that
-                    // is a substring of a different remote version, such as "1.0" inside "1.0.1",
-                    // also counts as current.
-                    if (cur_version.Contains(GET_VERSION))
+                    // The downloaded text is trimmed first, so trailing whitespace or a newline in
+                    // it does not stop a match.
+                    if (cur_version.Trim() == GET_VERSION)
                     {
                         Label12.Text = "No updates ready.";
                         Button1.Enabled = false;
@@ -844,7 +845,7 @@ namespace OfficialVelneLixSoundboard
                         Button1.Enabled = true;
                     }
 
-                    if (Operators.CompareString(GET_VERSION, cur_version, false) > 0)
+                    if (Version.TryParse(cur_version.Trim(), out Version latest) && new Version(GET_VERSION) > latest)
                     {
                         Button1.Enabled = false;
                         Label12.Text = "Error: Higher Version Number";
@@ -910,9 +911,6 @@ namespace OfficialVelneLixSoundboard
         {
             if (e.Button == MouseButtons.Left)
             {
-                // mouse_move is set only by Label1_MouseDown, so dragging the panel reuses the
-                // offset from the last label press. Before any label press it is (0, 0), which
-                // puts the form's corner at the cursor.
                 var temp = Control.MousePosition;
                 temp.Offset(mouse_move.X, mouse_move.Y);
                 Location = temp;
@@ -946,11 +944,12 @@ namespace OfficialVelneLixSoundboard
 
         private void Label1_MouseDown(object sender, MouseEventArgs e)
         {
-            // This stores the negated cursor offset inside the label at press time, so adding it
-            // to the screen cursor position keeps the grab point fixed while dragging. For
-            // example, a press at (50, 10) gives (-50, -10), and a cursor at (400, 300) moves the
-            // form to (350, 290).
-            mouse_move = new Point(-e.X, -e.Y);
+            // This stores the negated press point on the form (Panel1 sits at the form's origin,
+            // Label1 inside it), so adding it to the screen cursor position keeps the grab point
+            // fixed while dragging. For example, a press at (50, 10) on Label1 at (13, 4) gives
+            // (-63, -14), and a cursor at (400, 300) moves the form to (337, 286).
+            var pressed = (Control)sender;
+            mouse_move = new Point(-e.X - pressed.Left, -e.Y - pressed.Top);
         }
 
         private void Label1_MouseUp(object sender, MouseEventArgs e)

@@ -83,8 +83,8 @@ namespace OfficialVelneLixSoundboard
         }
 
         /// <summary>
-        /// No MouseDown is wired for Panel1, so pressing on the panel does not reset the drag
-        /// offset.
+        /// A press on the bare panel sets the drag offset through Label1_MouseDown, as a label
+        /// press does.
         /// </summary>
         internal virtual Panel Panel1 {
             get { return _Panel1; }
@@ -92,6 +92,7 @@ namespace OfficialVelneLixSoundboard
             set {
                 if (_Panel1 != null)
                 {
+                    _Panel1.MouseDown -= Label1_MouseDown;
                     _Panel1.MouseUp -= Panel1_MouseUp;
                     _Panel1.MouseMove -= Panel1_MouseMove;
                     _Panel1.MouseDoubleClick -= Panel1_MouseDoubleClick;
@@ -99,6 +100,7 @@ namespace OfficialVelneLixSoundboard
                 _Panel1 = value;
                 if (_Panel1 != null)
                 {
+                    _Panel1.MouseDown += Label1_MouseDown;
                     _Panel1.MouseUp += Panel1_MouseUp;
                     _Panel1.MouseMove += Panel1_MouseMove;
                     _Panel1.MouseDoubleClick += Panel1_MouseDoubleClick;
@@ -339,11 +341,6 @@ namespace OfficialVelneLixSoundboard
             }
         }
 
-        /// <summary>
-        /// Panel1 has no MouseDown handler, so mouse_move here still holds the offset from the last
-        /// Label1 press, or (0, 0) if Label1 was never pressed. With (0, 0) the form's top-left
-        /// moves onto the cursor.
-        /// </summary>
         private void Panel1_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
@@ -358,10 +355,6 @@ namespace OfficialVelneLixSoundboard
         {
             if (e.Button == MouseButtons.Left)
             {
-                // Label1 sits at (13, 4) inside Panel1 and Panel1 at the form's origin, so an
-                // offset taken from a Label1 press is about 13 px wider and 4 px taller than the
-                // press point on the form. Dragging the bare panel therefore makes the window
-                // shift slightly at the start.
                 var mouse = Control.MousePosition;
                 mouse.Offset(mouse_move.X, mouse_move.Y);
                 Location = mouse;
@@ -389,10 +382,12 @@ namespace OfficialVelneLixSoundboard
 
         private void Label1_MouseDown(object sender, MouseEventArgs e)
         {
-            // Stores the negated press point within Label1, so adding it to the screen cursor
-            // later puts the form's top-left that far up and left. Example: a press at (40, 10)
-            // gives (-40, -10); with the cursor at (500, 300) the form moves to (460, 290).
-            mouse_move = new Point(-e.X, -e.Y);
+            // Stores the negated press point on the form (Panel1 sits at the form's origin, Label1
+            // inside it), so adding it to the screen cursor later keeps that point under the
+            // cursor. Example: a press at (40, 10) on Label1 at (13, 4) gives (-53, -14); with the
+            // cursor at (500, 300) the form moves to (447, 286).
+            var pressed = (Control)sender;
+            mouse_move = new Point(-e.X - pressed.Left, -e.Y - pressed.Top);
         }
 
         /// <summary>

@@ -65,7 +65,8 @@ namespace OfficialVelneLixSoundboard.Tests
                 Raise(form, "Label1", "OnMouseMove", new MouseEventArgs(MouseButtons.Right, 0, 41, 10, 0));
                 Assert.Equal(Point.Empty, form.Location);
                 Raise(form, "Label1", "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 41, 10, 0));
-                Assert.Equal(new Point(Control.MousePosition.X - 40, Control.MousePosition.Y - 10), form.Location);
+                var label = form.Controls.Find("Label1", true)[0];
+                Assert.Equal(new Point(Control.MousePosition.X - 40 - label.Left, Control.MousePosition.Y - 10 - label.Top), form.Location);
             }
         }
 
