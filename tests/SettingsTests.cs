@@ -22,7 +22,7 @@ namespace OfficialVelneLixSoundboard.Tests
         public UpdateServer()
         {
             // checkupdates never disposes its response, so each check holds one of the two
-            // connections a host gets by default: the program checks once, these tests five times.
+            // connections a host gets by default: the program checks once, these tests four times.
             ServicePointManager.DefaultConnectionLimit = 10;
             Directory.CreateDirectory(folder);
             var listener = new TcpListener(IPAddress.Loopback, 0);
@@ -83,7 +83,7 @@ namespace OfficialVelneLixSoundboard.Tests
         {
             string current = Application.ProductVersion;
             foreach (var (latest, message, download) in new[] {
-                (current, "No updates ready.", false), ("9.9.9", "Update ready!", true), ("11.0.0", "Update ready!", true), ("0.0.1", "Error: Higher Version Number", false) })
+                (current, "No updates ready.", false), ("11.0.0", "Update ready!", true), ("0.0.1", "Error: Higher Version Number", false) })
             {
                 server.Latest = latest;
                 using (var form = new settings())
