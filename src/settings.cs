@@ -23,7 +23,7 @@ namespace OfficialVelneLixSoundboard
             {
                 // components stays null unless the designer adds container-owned components. The
                 // null check avoids an exception on dispose.
-                if (disposing && components is object)
+                if (disposing && components != null)
                 {
                     components.Dispose();
                 }
@@ -355,29 +355,21 @@ namespace OfficialVelneLixSoundboard
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                // A fresh delegate instance still removes the earlier one, because delegate
-                // equality compares the target and method, not the instance.
-                MouseEventHandler val = new MouseEventHandler(Panel1_MouseUp);
-                MouseEventHandler val2 = new MouseEventHandler(Panel1_MouseMove);
-                MouseEventHandler val3 = new MouseEventHandler(Panel1_MouseDoubleClick);
-                MouseEventHandler val5 = new MouseEventHandler(Label1_MouseDown);
-                Panel val4 = _Panel1;
-                if (val4 != null)
+                if (_Panel1 != null)
                 {
-                    val4.MouseDown -= val5;
-                    val4.MouseUp -= val;
-                    val4.MouseMove -= val2;
-                    val4.MouseDoubleClick -= val3;
+                    _Panel1.MouseDown -= Label1_MouseDown;
+                    _Panel1.MouseUp -= Panel1_MouseUp;
+                    _Panel1.MouseMove -= Panel1_MouseMove;
+                    _Panel1.MouseDoubleClick -= Panel1_MouseDoubleClick;
                 }
 
                 _Panel1 = value;
-                val4 = _Panel1;
-                if (val4 != null)
+                if (_Panel1 != null)
                 {
-                    val4.MouseDown += val5;
-                    val4.MouseUp += val;
-                    val4.MouseMove += val2;
-                    val4.MouseDoubleClick += val3;
+                    _Panel1.MouseDown += Label1_MouseDown;
+                    _Panel1.MouseUp += Panel1_MouseUp;
+                    _Panel1.MouseMove += Panel1_MouseMove;
+                    _Panel1.MouseDoubleClick += Panel1_MouseDoubleClick;
                 }
             }
         }
@@ -393,27 +385,21 @@ namespace OfficialVelneLixSoundboard
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                MouseEventHandler val = new MouseEventHandler(Label1_MouseDown);
-                MouseEventHandler val2 = new MouseEventHandler(Label1_MouseUp);
-                MouseEventHandler val3 = new MouseEventHandler(Label1_MouseMove);
-                MouseEventHandler val4 = new MouseEventHandler(Label1_MouseDoubleClick);
-                Label val5 = _Label1;
-                if (val5 != null)
+                if (_Label1 != null)
                 {
-                    val5.MouseDown -= val;
-                    val5.MouseUp -= val2;
-                    val5.MouseMove -= val3;
-                    val5.MouseDoubleClick -= val4;
+                    _Label1.MouseDown -= Label1_MouseDown;
+                    _Label1.MouseUp -= Label1_MouseUp;
+                    _Label1.MouseMove -= Label1_MouseMove;
+                    _Label1.MouseDoubleClick -= Label1_MouseDoubleClick;
                 }
 
                 _Label1 = value;
-                val5 = _Label1;
-                if (val5 != null)
+                if (_Label1 != null)
                 {
-                    val5.MouseDown += val;
-                    val5.MouseUp += val2;
-                    val5.MouseMove += val3;
-                    val5.MouseDoubleClick += val4;
+                    _Label1.MouseDown += Label1_MouseDown;
+                    _Label1.MouseUp += Label1_MouseUp;
+                    _Label1.MouseMove += Label1_MouseMove;
+                    _Label1.MouseDoubleClick += Label1_MouseDoubleClick;
                 }
             }
         }
@@ -429,18 +415,15 @@ namespace OfficialVelneLixSoundboard
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler val = new EventHandler(PictureBox3_Click);
-                PictureBox val2 = _PictureBox3;
-                if (val2 is object)
+                if (_PictureBox3 != null)
                 {
-                    val2.Click -= val;
+                    _PictureBox3.Click -= PictureBox3_Click;
                 }
 
                 _PictureBox3 = value;
-                val2 = _PictureBox3;
-                if (val2 is object)
+                if (_PictureBox3 != null)
                 {
-                    val2.Click += val;
+                    _PictureBox3.Click += PictureBox3_Click;
                 }
             }
         }
@@ -456,18 +439,15 @@ namespace OfficialVelneLixSoundboard
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler val = new EventHandler(PictureBox2_Click);
-                PictureBox val2 = _PictureBox2;
-                if (val2 is object)
+                if (_PictureBox2 != null)
                 {
-                    val2.Click -= val;
+                    _PictureBox2.Click -= PictureBox2_Click;
                 }
 
                 _PictureBox2 = value;
-                val2 = _PictureBox2;
-                if (val2 is object)
+                if (_PictureBox2 != null)
                 {
-                    val2.Click += val;
+                    _PictureBox2.Click += PictureBox2_Click;
                 }
             }
         }
@@ -483,18 +463,15 @@ namespace OfficialVelneLixSoundboard
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler val = new EventHandler(PictureBox1_Click);
-                PictureBox val2 = _PictureBox1;
-                if (val2 is object)
+                if (_PictureBox1 != null)
                 {
-                    val2.Click -= val;
+                    _PictureBox1.Click -= PictureBox1_Click;
                 }
 
                 _PictureBox1 = value;
-                val2 = _PictureBox1;
-                if (val2 is object)
+                if (_PictureBox1 != null)
                 {
-                    val2.Click += val;
+                    _PictureBox1.Click += PictureBox1_Click;
                 }
             }
         }
@@ -540,18 +517,15 @@ namespace OfficialVelneLixSoundboard
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                LinkLabelLinkClickedEventHandler val = new LinkLabelLinkClickedEventHandler(LinkLabel2_LinkClicked);
-                LinkLabel val2 = _LinkLabel2;
-                if (val2 is object)
+                if (_LinkLabel2 != null)
                 {
-                    val2.LinkClicked -= val;
+                    _LinkLabel2.LinkClicked -= LinkLabel2_LinkClicked;
                 }
 
                 _LinkLabel2 = value;
-                val2 = _LinkLabel2;
-                if (val2 is object)
+                if (_LinkLabel2 != null)
                 {
-                    val2.LinkClicked += val;
+                    _LinkLabel2.LinkClicked += LinkLabel2_LinkClicked;
                 }
             }
         }
@@ -582,18 +556,15 @@ namespace OfficialVelneLixSoundboard
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                LinkLabelLinkClickedEventHandler val = new LinkLabelLinkClickedEventHandler(LinkLabel1_LinkClicked);
-                LinkLabel val2 = _LinkLabel1;
-                if (val2 is object)
+                if (_LinkLabel1 != null)
                 {
-                    val2.LinkClicked -= val;
+                    _LinkLabel1.LinkClicked -= LinkLabel1_LinkClicked;
                 }
 
                 _LinkLabel1 = value;
-                val2 = _LinkLabel1;
-                if (val2 is object)
+                if (_LinkLabel1 != null)
                 {
-                    val2.LinkClicked += val;
+                    _LinkLabel1.LinkClicked += LinkLabel1_LinkClicked;
                 }
             }
         }
@@ -639,18 +610,15 @@ namespace OfficialVelneLixSoundboard
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler val = new EventHandler(TabPage2_Click);
-                TabPage val2 = _TabPage2;
-                if (val2 is object)
+                if (_TabPage2 != null)
                 {
-                    val2.Click -= val;
+                    _TabPage2.Click -= TabPage2_Click;
                 }
 
                 _TabPage2 = value;
-                val2 = _TabPage2;
-                if (val2 is object)
+                if (_TabPage2 != null)
                 {
-                    val2.Click += val;
+                    _TabPage2.Click += TabPage2_Click;
                 }
             }
         }
@@ -786,18 +754,15 @@ namespace OfficialVelneLixSoundboard
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler val = new EventHandler(Button1_Click);
-                Button val2 = _Button1;
-                if (val2 is object)
+                if (_Button1 != null)
                 {
-                    val2.Click -= val;
+                    _Button1.Click -= Button1_Click;
                 }
 
                 _Button1 = value;
-                val2 = _Button1;
-                if (val2 is object)
+                if (_Button1 != null)
                 {
-                    val2.Click += val;
+                    _Button1.Click += Button1_Click;
                 }
             }
         }
