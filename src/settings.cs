@@ -788,18 +788,18 @@ namespace OfficialVelneLixSoundboard
                 Label6.Text = Application.ProductVersion;
                 try
                 {
-                    var request = (HttpWebRequest)WebRequest.Create(Environment.GetEnvironmentVariable("UPDATE_URL") ?? "https://updates.example/soundboard/version");
+                    var request = WebRequest.Create(Environment.GetEnvironmentVariable("UPDATE_URL") ?? "https://updates.example/soundboard/version");
                     // The response, its stream and the reader are never disposed in this method,
                     // so the connection stays held until garbage collection.
-                    var response = (HttpWebResponse)request.GetResponse();
+                    var response = request.GetResponse();
                     var reader = new StreamReader(response.GetResponseStream());
-                    string cur_version = reader.ReadToEnd();
-                    string GET_VERSION = Application.ProductVersion;
-                    Label10.Text = GET_VERSION.ToString();
-                    Label11.Text = cur_version.ToString();
+                    string latest_version = reader.ReadToEnd();
+                    string current_version = Application.ProductVersion;
+                    Label10.Text = current_version;
+                    Label11.Text = latest_version;
                     // The downloaded text is trimmed first, so trailing whitespace or a newline in
                     // it does not stop a match.
-                    if (cur_version.Trim() == GET_VERSION)
+                    if (latest_version.Trim() == current_version)
                     {
                         Label12.Text = "No updates ready.";
                         Button1.Enabled = false;
@@ -810,7 +810,7 @@ namespace OfficialVelneLixSoundboard
                         Button1.Enabled = true;
                     }
 
-                    if (Version.TryParse(cur_version.Trim(), out Version latest) && new Version(GET_VERSION) > latest)
+                    if (Version.TryParse(latest_version.Trim(), out Version latest) && new Version(current_version) > latest)
                     {
                         Button1.Enabled = false;
                         Label12.Text = "Error: Higher Version Number";
@@ -832,11 +832,11 @@ namespace OfficialVelneLixSoundboard
                     ProjectData.ClearProjectError();
                 }
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
                 // Errors raised outside the inner try, such as from the first label assignment,
                 // are recorded and cleared with no message, and the form stays open.
-                ProjectData.SetProjectError(ex3);
+                ProjectData.SetProjectError(ex);
                 ProjectData.ClearProjectError();
             }
         }
